@@ -444,6 +444,7 @@ public partial class Form1 : Form
         bunifuSeparator2.Location = new System.Drawing.Point(20, 130);
         bunifuSeparator2.Name = "bunifuSeparator2";
         bunifuSeparator2.Size = new System.Drawing.Size(200, 10);
+        bunifuSeparator2.Click += new System.EventHandler(bunifuSeparator2_Click);
         myntarlasioyundakiparalabel.Location = new System.Drawing.Point(20, 145);
         myntarlasioyundakiparalabel.Name = "myntarlasioyundakiparalabel";
         myntarlasioyundakiparalabel.Size = new System.Drawing.Size(200, 20);
