@@ -1,6 +1,5 @@
 // Stand-in for the Bunifu.UI.WinForms UI library, which no package registry serves. Written from
 // this project's callers alone: only the members that Form1 uses, on plain Windows Forms controls.
-using System;
 using System.Drawing;
 using System.Windows.Forms;
 
