@@ -198,11 +198,11 @@ namespace Sweet_Bomanza
             string yatirilanMiktarText = textbox.Text.Replace(".", ",");
 
             #region Geçersiz Giriş Kontrolu
-            // Eğer değer sıfırsa geçersiz giriş yazdırılır
-            if (decimal.TryParse(textbox.Text, out decimal sifirKontrol) && sifirKontrol == 0)
+            // Eğer değer sıfır ya da negatifse geçersiz giriş yazdırılır
+            if (decimal.TryParse(textbox.Text, out decimal sifirKontrol) && sifirKontrol <= 0)
             {
-                // Only a value that parses to exactly zero is rejected here. The key filter allows
-                // only digits, a dot and backspace, so a minus sign cannot be typed.
+                // Zero and negative values are rejected here. The key filter lets no minus sign be
+                // typed, but one can still be pasted into the box.
                 MessageBox.Show("Geçersiz giriş! Lütfen geçerli bir sayı girin.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 giristamammi = false;
                 return;
@@ -379,6 +379,7 @@ namespace Sweet_Bomanza
                 bakiye = 50;
                 Settings.Default.bakiye = bakiye;
                 Settings.Default.ilkDefaMiGiriliyor = false;
+                Settings.Default.sonTarih = today.ToString();
             }
             else
             {
@@ -414,8 +415,8 @@ namespace Sweet_Bomanza
             // Both branches above already wrote Settings.Default.bakiye, so this only picks up the
             // value they left.
             bakiye = Settings.Default.bakiye;
-            // This save also persists the first-run value and the cleared ilkDefaMiGiriliyor flag,
-            // which the first-run branch does not save on its own.
+            // This save also persists the first-run value, its date and the cleared
+            // ilkDefaMiGiriliyor flag, which the first-run branch does not save on its own.
             Settings.Default.Save();
             bakiyelabel.Text = bakiye.ToString();
 
@@ -632,8 +633,8 @@ namespace Sweet_Bomanza
             // below.
             string yatirilanMiktarText = bunifuTextBox2.Text.Replace(".", ",");
             #region Geçersiz Giriş Kontrolu
-            // Eğer değer sıfırsa geçersiz giriş yazdırılır
-            if (decimal.TryParse(bunifuTextBox2.Text, out decimal sifirKontrol) && sifirKontrol == 0)
+            // Eğer değer sıfır ya da negatifse geçersiz giriş yazdırılır
+            if (decimal.TryParse(bunifuTextBox2.Text, out decimal sifirKontrol) && sifirKontrol <= 0)
             {
                 MessageBox.Show("Geçersiz giriş! Lütfen geçerli bir sayı girin.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -683,6 +684,9 @@ namespace Sweet_Bomanza
                             {
                                 btn.Enabled = true;
                                 btn.Visible = true;
+                                // Clears the red left on the bomb of an earlier round.
+                                btn.IdleFillColor = System.Drawing.Color.Empty;
+                                btn.DisabledFillColor = System.Drawing.Color.Empty;
                             }
                         }
                     }
