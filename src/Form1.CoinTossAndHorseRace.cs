@@ -10,13 +10,13 @@ namespace Sweet_Bomanza
     {
         private void bunifuButton11_Click(object sender, EventArgs e)
         {
-            // The coin stays disabled until this call sets conflipgiristamammi to true through the
+            // The coin stays disabled until this call sets coinflipgiristamammi to true through the
             // ref. Only then is the stake shown and the coin enabled.
-            oyunbaslatmayapilcaklar(bunifuTextBox4,ref globalconflipbahis,ref conflipgiristamammi,label12);
+            oyunbaslatmayapilcaklar(bunifuTextBox4,ref globalcoinflipbahis,ref coinflipgiristamammi,label12);
 
-            if (conflipgiristamammi == true)
+            if (coinflipgiristamammi == true)
             {
-                label16.Text = $"{globalconflipbahis} TL";
+                label16.Text = $"{globalcoinflipbahis} TL";
                 pictureboxyaziturabaslatma.Enabled = true;
                 label15.Visible = true;
                 label16.Visible = true;
@@ -41,14 +41,14 @@ namespace Sweet_Bomanza
             Random random = new Random();
             // Random.Next's upper bound is exclusive, so this yields 1 or 2 with equal odds. 1 is
             // a win and 2 is a loss.
-            int baskirabul = random.Next(1,3);
+            int yaziturasonucu = random.Next(1,3);
 
-            if(baskirabul == 1)
+            if(yaziturasonucu == 1)
             {
                 katlamasistemi(2, 1, label14);
                 // The coin picture is hidden after a win, so the only way forward is the collect
                 // button, bunifuButton12.
-                kazanchesapla(globalconflipbahis, label14, label16);
+                kazanchesapla(globalcoinflipbahis, label14, label16);
                 pictureboxyaziturabaslatma.Visible = false;
                 label14.ForeColor = System.Drawing.Color.Green;
                 turapicturebox.Visible = false;
@@ -62,7 +62,7 @@ namespace Sweet_Bomanza
                 labelyazituradurum.Text = "Tura geldi, kaybettin!";
                 // The MessageBox is modal, so the reset below runs only after the player dismisses
                 // it. The first status text is replaced at that point.
-                MessageBox.Show($"Maalesef paranın boş yüzü çıktı, kaybettin! Kaybın:{globalconflipbahis} TL", "Oyun Bitti",MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show($"Maalesef paranın boş yüzü çıktı, kaybettin! Kaybın:{globalcoinflipbahis} TL", "Oyun Bitti",MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 labelyazituradurum.Text = "Lütfen Oyunu Başlatın";
                 pictureboxyaziturabaslatma.Visible = true;
                 yazipicturebox.Visible = true;
@@ -77,7 +77,7 @@ namespace Sweet_Bomanza
                 label16.Visible = false;
                 // Clearing the flag forces the next round to pass through oyunbaslatmayapilcaklar
                 // again.
-                conflipgiristamammi = false;
+                coinflipgiristamammi = false;
             }
 
         }
@@ -100,7 +100,7 @@ namespace Sweet_Bomanza
             bunifuTextBox4.Visible = true;
             // Leaves the coin toss in the same state as the loss branch of
             // pictureboxyaziturabaslatma_Click.
-            conflipgiristamammi = false;
+            coinflipgiristamammi = false;
         }
 
         private void bunifuPictureBox4_Click(object sender, EventArgs e)
@@ -135,7 +135,7 @@ namespace Sweet_Bomanza
             if(atyarisigirdimi == true)
             {
                 label19.Text = label20.Text;
-                Dictionary<int, string> famousraces = new Dictionary<int, string>
+                Dictionary<int, string> atisimleri = new Dictionary<int, string>
         {
             {1,"Sarıkız"}, {2,"Beyaz Saray"}, {3,"Karayel"}, {4,"Devir"}, {5,"Minimo"},
             {6,"The Best"}, {7,"George Thomas"}, {8,"Babapiro"}, {9,"Fairy Tail"}, {10,"Yavuzhan"},
@@ -151,7 +151,7 @@ namespace Sweet_Bomanza
             {56,"Black Phantom"}, {57,"Storm Chaser"}, {58,"Neon Blitz"}, {59,"Red Bullet"}, {60,"Firestorm"}
         };
                 Random rand = new Random();
-                List<string> values = famousraces.Values.ToList();
+                List<string> values = atisimleri.Values.ToList();
                 // Ordering by a random key shuffles the list. Taking the first four gives four
                 // different names, because all 60 values are distinct.
                 values = values.OrderBy(x => rand.Next()).ToList();
@@ -206,29 +206,29 @@ namespace Sweet_Bomanza
         {
             Random random = new Random();
             // Each horse gets its own 1-or-2 roll per tick, so it moves on about half the ticks.
-            int at1karisikmi = random.Next(1, 3);
-            int at2karisikmi = random.Next(1, 3);
-            int at3karisikmi = random.Next(1, 3);
-            int at4karisikmi = random.Next(1, 3);
+            int at1ilerlesinmi = random.Next(1, 3);
+            int at2ilerlesinmi = random.Next(1, 3);
+            int at3ilerlesinmi = random.Next(1, 3);
+            int at4ilerlesinmi = random.Next(1, 3);
 
-            if (at1karisikmi == 1) // at1
+            if (at1ilerlesinmi == 1) // at1
             {
                 // Advance of 1 to 4 pixels. At 22 px start and a 500 px finish, a horse needs 478
                 // px. At an average of 1.25 px per tick that is roughly 380 ticks.
                 int yarisilerlemesi = random.Next(1, 5);
                 pictureat1.Location = new Point(pictureat1.Location.X + yarisilerlemesi, pictureat1.Location.Y);
             }
-            if (at2karisikmi == 1) // at2
+            if (at2ilerlesinmi == 1) // at2
             {
                 int yarisilerlemesi = random.Next(1, 5);
                 pictureat2.Location = new Point(pictureat2.Location.X + yarisilerlemesi, pictureat2.Location.Y);
             }
-            if (at3karisikmi == 1) // at3
+            if (at3ilerlesinmi == 1) // at3
             {
                 int yarisilerlemesi = random.Next(1, 5);
                 pictureat3.Location = new Point(pictureat3.Location.X + yarisilerlemesi, pictureat3.Location.Y);
             }
-            if (at4karisikmi == 1) // at4
+            if (at4ilerlesinmi == 1) // at4
             {
                 int yarisilerlemesi = random.Next(1, 5);
                 pictureat4.Location = new Point(pictureat4.Location.X + yarisilerlemesi, pictureat4.Location.Y);

@@ -24,14 +24,14 @@ namespace Sweet_Bomanza
 
         private float tavukkosusubahis;
 
-        private bool tabukkosusubasladimi;
+        private bool tavukkosusubasladimi;
         private int tavukunkazayolu;
         private int tavukhangiyolda = 0;
 
         private float mayintarlasibahismiktariglobal;
         private List<Button> bombaliButonlar = new List<Button>();
-        private float globalconflipbahis;
-        private bool conflipgiristamammi;
+        private float globalcoinflipbahis;
+        private bool coinflipgiristamammi;
 
         // At yarışı
         private float atyarisiglobalbahis;
@@ -305,14 +305,14 @@ namespace Sweet_Bomanza
             // text reads back correctly on the next click.
             if (double.TryParse(sadece_sayilardan_olusan_katlamalabelText, out double katlamalabelsayi))
             {
-                double yeniGlobalBahis = katlamalabelsayi + katlamamiktari;
-                if (yeniGlobalBahis > maxkatlama)
+                double yeniKatlama = katlamalabelsayi + katlamamiktari;
+                if (yeniKatlama > maxkatlama)
                 {
                     MessageBox.Show("Maksimum katlamaya ulaşıldı!", "Oyun Bitti", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     
                 }
                 else
-                    katlamalabel.Text = yeniGlobalBahis.ToString("0.00") + "x";
+                    katlamalabel.Text = yeniKatlama.ToString("0.00") + "x";
             }
             else
                 MessageBox.Show("Label değeri geçerli bir sayı değil!", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -595,8 +595,7 @@ namespace Sweet_Bomanza
                 MessageBox.Show("Label değeri hatalı: " + label.Text, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            decimal yuvarlanmisKazanc = deger;
-            yuvarlanmisKazanc = Math.Round(yuvarlanmisKazanc, 2);
+            decimal yuvarlanmisKazanc = Math.Round(deger, 2);
             // label'a yaz (2 basamak yuvarlanmış)
             label.Text = $"{yuvarlanmisKazanc}" + " TL";
             // The winnings are the whole label amount, stake included, because the stake was
@@ -611,15 +610,14 @@ namespace Sweet_Bomanza
         private void kazanchesapla(float yatirilanPara, Label katlamalabel, Label kazanclabel)
         {
             string gelcekolanKat = katlamalabel.Text.Replace("x", "").Trim().Replace(",", ".");
-            if (!double.TryParse(gelcekolanKat, NumberStyles.Float, CultureInfo.InvariantCulture, out double katlamadosa))
+            if (!double.TryParse(gelcekolanKat, NumberStyles.Float, CultureInfo.InvariantCulture, out double katlamasayisi))
             {
                 MessageBox.Show("Label değeri hatalı: " + katlamalabel.Text, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             // The product is narrowed to float before rounding. Example: stake 10 at "1.30x" gives
             // 13 TL.
-            double mevcutKazanc = (float)(yatirilanPara*katlamadosa);
-            mevcutKazanc = Math.Round(mevcutKazanc, 2);
+            double mevcutKazanc = Math.Round((float)(yatirilanPara*katlamasayisi), 2);
             // Written in the current culture; KazanciAl converts a comma back to a dot before
             // parsing.
             kazanclabel.Text = $"{mevcutKazanc}" + " TL";
@@ -783,7 +781,7 @@ namespace Sweet_Bomanza
                 bunifuButton8.Visible = true;
                 label10.Visible = false;
                 label11.Visible = false;
-                tabukkosusubasladimi = false;
+                tavukkosusubasladimi = false;
                 label9.ForeColor = System.Drawing.Color.White;
                 
             }
@@ -796,13 +794,13 @@ namespace Sweet_Bomanza
                 string gelcekolanKat = label9.Text.Replace("x", "");
                 // Uses the current culture, which matches the "0.00" format written to label9
                 // below.
-                if (!double.TryParse(gelcekolanKat, out double katlamadosasi))
+                if (!double.TryParse(gelcekolanKat, out double katlamasayisi))
                 {
                     MessageBox.Show("Label değeri geçerli bir sayı değil!", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
                 // Each step adds 0.3. From "1x", five steps give 1.30, 1.60, 1.90, 2.20 and 2.50x.
-                double mevcutKat = katlamadosasi + 0.3;
+                double mevcutKat = katlamasayisi + 0.3;
                 if (mevcutKat > 4)
                 {
                     MessageBox.Show("Maksimum katlamaya ulaşıldı!", "Oyun Bitti", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -830,15 +828,14 @@ namespace Sweet_Bomanza
         #region Tavuk Kaze Oyunu Başlatma
         private void bunifuButton8_Click(object sender, EventArgs e)
         {
-            // This deducts the stake and sets tabukkosusubasladimi only if the entry was accepted.
-            oyunbaslatmayapilcaklar(bunifuTextBox3, ref tavukkosusubahis, ref tabukkosusubasladimi, label7);
+            // This deducts the stake and sets tavukkosusubasladimi only if the entry was accepted.
+            oyunbaslatmayapilcaklar(bunifuTextBox3, ref tavukkosusubahis, ref tavukkosusubasladimi, label7);
             Random rnd = new Random();
             // The upper bound of Random.Next is exclusive, so the crash lane is 1 to 6.
-            int tavukkazaiht = rnd.Next(1, 7); // 1 ile 6 arasında rastgele sayı
-            tavukunkazayolu = tavukkazaiht;
+            tavukunkazayolu = rnd.Next(1, 7); // 1 ile 6 arasında rastgele sayı
             // Resetting the counter here makes each round count lanes from the start.
             tavukhangiyolda = 0 ;  // Tavuk o anki olan yolu gösteren değişken ( 2 -3 - 5 Gibi )
-            if (tabukkosusubasladimi)
+            if (tavukkosusubasladimi)
             {
                 bunifuButton8.Visible = false;
                 label11.Text = tavukkosusubahis.ToString() + " TL";
@@ -848,7 +845,7 @@ namespace Sweet_Bomanza
                 bunifuButton9.Visible = true;
                 // The flag is used only once, to read the result of oyunbaslatmayapilcaklar, and
                 // is then reset.
-                tabukkosusubasladimi = false;
+                tavukkosusubasladimi = false;
             }
             
         }
@@ -883,7 +880,7 @@ namespace Sweet_Bomanza
             bunifuButton8.Visible = true;
             label10.Visible = false;
             label11.Visible = false;
-            tabukkosusubasladimi = false;
+            tavukkosusubasladimi = false;
             label9.ForeColor = System.Drawing.Color.White;
         }
         #endregion
